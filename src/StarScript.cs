@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class StarScript : MonoBehaviour
+{
+    private Transform _player;
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Needs an object tagged Player at Start; without one, _star is null and this throws.
+        var _star = GameObject.FindGameObjectWithTag("Player");
+        _player = _star.transform;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Recomputed every frame so the star keeps facing the player as either one moves.
+        var _head = _player.position - transform.position;
+        _head.Normalize();
+        transform.rotation = Quaternion.LookRotation(_head);
+    }
+}
