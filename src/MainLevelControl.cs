@@ -1,4 +1,3 @@
-using System.Runtime.Remoting.Lifetime;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
