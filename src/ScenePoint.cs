@@ -106,6 +106,9 @@ public class ScenePoint : MonoBehaviour
 		if(percentage >= percentLevel){
 			_textCongrats.text = "CONGRATULATIONLEVEL COMPLETE"; 
 			_textEnd.text = "CONGRATS, Level Complete"; 
+			buttonLevel.GetComponent <Button>().interactable = true;
+			textNext01.GetComponent <Text>().enabled = true;
+			textNext02.GetComponent <Text>().enabled = true;
 			youWin();
 		} else{
 			buttonLevel.GetComponent <Button>().interactable = false;

@@ -6,10 +6,14 @@ public class clickButton : MonoBehaviour
     public AdManager ad;
     public GameObject panelQuit;
     public GameObject panelQuitOK;
+    private static clickButton kept;
 
     void Start()
     {
-        // Kept across scene loads, so the interstitial requested below stays with it.
+        // Kept across scene loads, so the interstitial requested below stays with it, until the
+        // scene's next copy takes its place.
+        if (kept != null) Destroy(kept.gameObject);
+        kept = this;
         DontDestroyOnLoad(gameObject);
         ad.RequestInterstitial();
 

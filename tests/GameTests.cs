@@ -226,10 +226,11 @@ public class JobTests : Play
     public void ResultScoresTheLevelAndUnlocksTheNext()
     {
         Level01();
-        Hit("TargetGolden1");
         Hit("TargetWrong1");
         Run("touch TargetAirship1 Lostpoint");
         TimeUp();
+        Hit("TargetGolden1");
+        Run("wait 0.02");
         Assert.Equal(new[] { "1", "30", "1", "-10", "20", "1", "10", "10", "66.666664", "CONGRATULATIONLEVEL COMPLETE" },
             new[] { "_valueGolden", "_pointGolden", "_valueWrong", "_pointWrong", "_totalPoint", "_valueAirshipLost", "_pointAirshipLost",
                 "_totalPointLost", "_percentage", "_textCongrats" }.Select(Text));
