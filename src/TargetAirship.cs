@@ -16,7 +16,7 @@ public class TargetAirship : MonoBehaviour
     {
         if (other.gameObject.tag == "MyCannon")
         {
-            temp = (GameObject)Instantiate(Airship, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
+            temp = Instantiate(Airship, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
             Destroy(temp, 2);
             Destroy(other.gameObject);
             // Destroy is deferred to the end of the frame, so the score updates below still run.

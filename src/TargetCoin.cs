@@ -16,7 +16,7 @@ public class TargetCoin : MonoBehaviour
     {
         if (other.gameObject.tag == "MyCannon")
         {
-            temp = (GameObject)Instantiate(Coin, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
+            temp = Instantiate(Coin, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
             // The spawned hit effect is removed after 2 seconds.
             Destroy(temp, 2);
             Destroy(other.gameObject);

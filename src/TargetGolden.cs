@@ -15,7 +15,7 @@ public class TargetGolden : MonoBehaviour
     {
         if (other.gameObject.tag == "MyCannon")
         {
-            temp = (GameObject)Instantiate(Golden, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
+            temp = Instantiate(Golden, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
             Destroy(temp, 2);
             Destroy(other.gameObject);
             // Removal waits until the frame ends, so the score and counter lines below still

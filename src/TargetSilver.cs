@@ -15,7 +15,7 @@ public class TargetSilver : MonoBehaviour
     {
         if (other.gameObject.tag == "MyCannon")
         {
-            temp = (GameObject)Instantiate(Silver, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
+            temp = Instantiate(Silver, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
             Destroy(temp, 2);
             Destroy(other.gameObject);
             // Destroy is deferred, so the score and counter updates below still apply.

@@ -18,7 +18,7 @@ public class TargetWrong : MonoBehaviour
     {
         if (other.gameObject.tag == "MyCannon")
         {
-            temp = (GameObject)Instantiate(Wrong, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
+            temp = Instantiate(Wrong, SpawnPoint.transform.position, SpawnPoint.transform.rotation);
             Destroy(temp, 2);
             Destroy(other.gameObject);
             Destroy(gameObject);
