@@ -6,9 +6,8 @@ public class StarScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Needs an object tagged Player at Start; without one, _star is null and this throws.
-        var _star = GameObject.FindGameObjectWithTag("Player");
-        _player = _star.transform;
+        // Needs an object tagged Player at Start; without one, this throws.
+        _player = GameObject.FindGameObjectWithTag("Player").transform;
     }
 
     // Update is called once per frame
