@@ -41,7 +41,7 @@ public abstract class Play
     protected static void TimeUp() => Run("wait 300.1");
 }
 
-public class JobTests : Play
+public class PlayerTests : Play
 {
     [Fact]
     public void MenuAndAboutPagesLoadTheirScenes()
